@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class quitClick : MonoBehaviour
+{
+	/// <summary>
+	/// Quits only if the object is tagged Quit; the tag acts as an enable switch.
+	/// </summary>
+	public virtual void OnMouseDown()
+	{
+		string text = ((Component)this).gameObject.tag;
+		if (text == "Quit")
+		{
+			Application.Quit();
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
