@@ -6,7 +6,7 @@ namespace UnityEngine
 {
 	public class Component
 	{
-		public GameObject gameObject;
+		public GameObject gameObject { get; internal set; }
 
 		public Transform transform => gameObject.transform;
 	}
