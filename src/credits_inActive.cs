@@ -11,7 +11,7 @@ public class credits_inActive : MonoBehaviour
 	/// </summary>
 	public virtual void Awake()
 	{
-		if (((Component)this).gameObject.active)
+		if (gameObject.active)
 		{
 			credits.gameObject.SetActive(false);
 		}

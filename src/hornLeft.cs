@@ -28,13 +28,13 @@ public class hornLeft : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		string text = ((Component)this).gameObject.tag;
+		string text = gameObject.tag;
 		
 		// Branches are not else-if, but a branch only retags the other arrow or sets this one to
 		// an earlier tag, so one click moves only one step.
 		if (text == "leftHorn")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			bullHorn.gameObject.SetActive(true);
 			commonHorn.gameObject.SetActive(false);
 			// Bull horn is the first position, so the left arrow is hidden there.
@@ -43,7 +43,7 @@ public class hornLeft : MonoBehaviour
 		}
 		if (text == "leftHorn2")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			commonHorn.gameObject.SetActive(true);
 			emergencyHorn.gameObject.SetActive(false);
 			arrowLeft.gameObject.tag = "leftHorn";
@@ -51,7 +51,7 @@ public class hornLeft : MonoBehaviour
 		}
 		if (text == "leftHorn3")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			emergencyHorn.gameObject.SetActive(true);
 			quickHorn.gameObject.SetActive(false);
 			arrowLeft.gameObject.tag = "leftHorn2";
@@ -59,7 +59,7 @@ public class hornLeft : MonoBehaviour
 		}
 		if (text == "leftHorn4")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			quickHorn.gameObject.SetActive(true);
 			loudHorn.gameObject.SetActive(false);
 			arrowLeft.gameObject.tag = "leftHorn3";
@@ -68,7 +68,7 @@ public class hornLeft : MonoBehaviour
 		// Leaving urban horn, the last position, brings back the right arrow hidden by hornRight.
 		if (text == "leftHorn5")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			loudHorn.gameObject.SetActive(true);
 			urbanHorn.gameObject.SetActive(false);
 			arrowLeft.gameObject.tag = "leftHorn4";

@@ -28,11 +28,11 @@ public class hornRight : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		string text = ((Component)this).gameObject.tag;
+		string text = gameObject.tag;
 		// Tags only ever advance, so a later branch cannot match in the same click.
 		if (text == "rightHorn")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			bullHorn.gameObject.SetActive(false);
 			commonHorn.gameObject.SetActive(true);
 			arrowRight.gameObject.tag = "rightHorn2";
@@ -42,7 +42,7 @@ public class hornRight : MonoBehaviour
 		}
 		if (text == "rightHorn2")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			commonHorn.gameObject.SetActive(false);
 			emergencyHorn.gameObject.SetActive(true);
 			arrowRight.gameObject.tag = "rightHorn3";
@@ -50,7 +50,7 @@ public class hornRight : MonoBehaviour
 		}
 		if (text == "rightHorn3")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			emergencyHorn.gameObject.SetActive(false);
 			quickHorn.gameObject.SetActive(true);
 			arrowRight.gameObject.tag = "rightHorn4";
@@ -58,7 +58,7 @@ public class hornRight : MonoBehaviour
 		}
 		if (text == "rightHorn4")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			quickHorn.gameObject.SetActive(false);
 			loudHorn.gameObject.SetActive(true);
 			arrowLeft.gameObject.tag = "leftHorn4";
@@ -67,7 +67,7 @@ public class hornRight : MonoBehaviour
 		}
 		if (text == "rightHorn5")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			loudHorn.gameObject.SetActive(false);
 			urbanHorn.gameObject.SetActive(true);
 			// Urban horn is the last position, so the right arrow is hidden; rightHorn5 stays as

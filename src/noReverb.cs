@@ -20,10 +20,10 @@ public class noReverb : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		string text = ((Component)this).gameObject.tag;
+		string text = gameObject.tag;
 		if (text == "noReverb")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			arrowLeft.gameObject.renderer.enabled = false;
 			arrowRight.gameObject.renderer.enabled = true;
 			z.gameObject.SetActive(true);

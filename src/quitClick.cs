@@ -9,7 +9,7 @@ public class quitClick : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		string text = ((Component)this).gameObject.tag;
+		string text = gameObject.tag;
 		if (text == "Quit")
 		{
 			Application.Quit();

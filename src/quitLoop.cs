@@ -11,7 +11,7 @@ public class quitLoop : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (((Component)this).gameObject.active)
+		if (gameObject.active)
 		{
 			extras.gameObject.animation.Play("quitLoop");
 		}

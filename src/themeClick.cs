@@ -82,7 +82,7 @@ public class themeClick : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		string text = ((Component)this).gameObject.tag;
+		string text = gameObject.tag;
 		
 		// Two ifs, not else-if: this branch sets the tag to Theme2 but the local text keeps the
 		// old tag, so the second branch does not also run.
@@ -90,9 +90,9 @@ public class themeClick : MonoBehaviour
 		{
 			// Here the screen is logged before the click sound; the blue branch does the reverse.
 			analytic.LogScreen("Red Theme");
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
-			((Component)this).gameObject.tag = "Theme2";
-			((Component)this).gameObject.renderer.material = redMaterial;
+			AudioSource.PlayClipAtPoint(click, transform.position);
+			gameObject.tag = "Theme2";
+			gameObject.renderer.material = redMaterial;
 			quitButton.gameObject.renderer.material = redMaterial;
 			backButton.gameObject.renderer.material = redMaterial;
 			bullHornButton.gameObject.renderer.material = redMaterial;
@@ -130,10 +130,10 @@ public class themeClick : MonoBehaviour
 		// keeps red after switching back.
 		if (text == "Theme2")
 		{
-			AudioSource.PlayClipAtPoint(click, ((Component)this).transform.position);
+			AudioSource.PlayClipAtPoint(click, transform.position);
 			analytic.LogScreen("Blue Theme");
-			((Component)this).gameObject.tag = "Theme";
-			((Component)this).gameObject.renderer.material = blueMaterial;
+			gameObject.tag = "Theme";
+			gameObject.renderer.material = blueMaterial;
 			quitButton.gameObject.renderer.material = blueMaterial;
 			backButton.gameObject.renderer.material = blueMaterial;
 			bullHornButton.gameObject.renderer.material = blueMaterial;
