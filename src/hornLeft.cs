@@ -28,11 +28,11 @@ public class hornLeft : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		string text = gameObject.tag;
+		string tag = gameObject.tag;
 		
 		// Branches are not else-if, but a branch only retags the other arrow or sets this one to
 		// an earlier tag, so one click moves only one step.
-		if (text == "leftHorn")
+		if (tag == "leftHorn")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			bullHorn.gameObject.SetActive(true);
@@ -41,7 +41,7 @@ public class hornLeft : MonoBehaviour
 			arrowLeft.gameObject.renderer.enabled = false;
 			arrowRight.gameObject.tag = "rightHorn";
 		}
-		if (text == "leftHorn2")
+		if (tag == "leftHorn2")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			commonHorn.gameObject.SetActive(true);
@@ -49,7 +49,7 @@ public class hornLeft : MonoBehaviour
 			arrowLeft.gameObject.tag = "leftHorn";
 			arrowRight.gameObject.tag = "rightHorn2";
 		}
-		if (text == "leftHorn3")
+		if (tag == "leftHorn3")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			emergencyHorn.gameObject.SetActive(true);
@@ -57,7 +57,7 @@ public class hornLeft : MonoBehaviour
 			arrowLeft.gameObject.tag = "leftHorn2";
 			arrowRight.gameObject.tag = "rightHorn3";
 		}
-		if (text == "leftHorn4")
+		if (tag == "leftHorn4")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			quickHorn.gameObject.SetActive(true);
@@ -66,7 +66,7 @@ public class hornLeft : MonoBehaviour
 			arrowRight.gameObject.tag = "rightHorn4";
 		}
 		// Leaving urban horn, the last position, brings back the right arrow hidden by hornRight.
-		if (text == "leftHorn5")
+		if (tag == "leftHorn5")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			loudHorn.gameObject.SetActive(true);

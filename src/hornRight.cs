@@ -28,9 +28,9 @@ public class hornRight : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		string text = gameObject.tag;
-		// Tags only ever advance, so a later branch cannot match in the same click.
-		if (text == "rightHorn")
+		string tag = gameObject.tag;
+		// The tag is read once, so a branch that retags this arrow does not run the next branch too.
+		if (tag == "rightHorn")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			bullHorn.gameObject.SetActive(false);
@@ -40,7 +40,7 @@ public class hornRight : MonoBehaviour
 			// Leaving bull horn shows the left arrow hidden at the first position.
 			arrowLeft.gameObject.renderer.enabled = true;
 		}
-		if (text == "rightHorn2")
+		if (tag == "rightHorn2")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			commonHorn.gameObject.SetActive(false);
@@ -48,7 +48,7 @@ public class hornRight : MonoBehaviour
 			arrowRight.gameObject.tag = "rightHorn3";
 			arrowLeft.gameObject.tag = "leftHorn2";
 		}
-		if (text == "rightHorn3")
+		if (tag == "rightHorn3")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			emergencyHorn.gameObject.SetActive(false);
@@ -56,7 +56,7 @@ public class hornRight : MonoBehaviour
 			arrowRight.gameObject.tag = "rightHorn4";
 			arrowLeft.gameObject.tag = "leftHorn3";
 		}
-		if (text == "rightHorn4")
+		if (tag == "rightHorn4")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			quickHorn.gameObject.SetActive(false);
@@ -65,7 +65,7 @@ public class hornRight : MonoBehaviour
 			// The order of the two tag writes differs from other branches but has no effect.
 			arrowRight.gameObject.tag = "rightHorn5";
 		}
-		if (text == "rightHorn5")
+		if (tag == "rightHorn5")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			loudHorn.gameObject.SetActive(false);

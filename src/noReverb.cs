@@ -20,8 +20,7 @@ public class noReverb : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		string text = gameObject.tag;
-		if (text == "noReverb")
+		if (gameObject.tag == "noReverb")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			arrowLeft.gameObject.renderer.enabled = false;

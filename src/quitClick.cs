@@ -9,8 +9,7 @@ public class quitClick : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		string text = gameObject.tag;
-		if (text == "Quit")
+		if (gameObject.tag == "Quit")
 		{
 			Application.Quit();
 		}

@@ -82,11 +82,11 @@ public class themeClick : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		string text = gameObject.tag;
+		string tag = gameObject.tag;
 		
-		// Two ifs, not else-if: this branch sets the tag to Theme2 but the local text keeps the
+		// Two ifs, not else-if: this branch sets the tag to Theme2 but the local tag keeps the
 		// old tag, so the second branch does not also run.
-		if (text == "Theme")
+		if (tag == "Theme")
 		{
 			// Here the screen is logged before the click sound; the blue branch does the reverse.
 			analytic.LogScreen("Red Theme");
@@ -128,7 +128,7 @@ public class themeClick : MonoBehaviour
 		}
 		// Mirror of the red branch; every object set there must also be set here, or that object
 		// keeps red after switching back.
-		if (text == "Theme2")
+		if (tag == "Theme2")
 		{
 			AudioSource.PlayClipAtPoint(click, transform.position);
 			analytic.LogScreen("Blue Theme");
