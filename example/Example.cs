@@ -97,8 +97,8 @@ public class Example
 			}
 			if (script is themeClick theme)
 			{
-				theme.redColor = new Color(1f, 0f, 0f, 1f);
-				theme.blueColor = new Color(0f, 0f, 1f, 1f);
+				theme.redColor = Color.red;
+				theme.blueColor = Color.blue;
 			}
 			if (script is gameObject_SetActive delayed)
 			{

@@ -28,9 +28,9 @@ public class creditsClick : MonoBehaviour
 
 	public AudioClip click;
 
-	public Color redColor = new Color(0f, 0f, 0f, 1f);
+	public Color redColor = Color.black;
 
-	public Color blueColor = new Color(0f, 0f, 0f, 1f);
+	public Color blueColor = Color.black;
 
 	public virtual void Main()
 	{

@@ -62,9 +62,9 @@ public class themeClick : MonoBehaviour
 
 	public TextMesh backText;
 
-	public Color redColor = new Color(0f, 0f, 0f, 1f);
+	public Color redColor = Color.black;
 
-	public Color blueColor = new Color(0f, 0f, 0f, 1f);
+	public Color blueColor = Color.black;
 
 	public Material redMaterial;
 

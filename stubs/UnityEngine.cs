@@ -24,7 +24,14 @@ namespace UnityEngine
 		public Vector3 position;
 	}
 
-	public record struct Color(float r, float g, float b, float a);
+	public record struct Color(float r, float g, float b, float a)
+	{
+		public static Color black => new Color(0f, 0f, 0f, 1f);
+
+		public static Color red => new Color(1f, 0f, 0f, 1f);
+
+		public static Color blue => new Color(0f, 0f, 1f, 1f);
+	}
 
 	public class Material
 	{
