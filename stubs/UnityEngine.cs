@@ -96,7 +96,7 @@ namespace UnityEngine
 	{
 		bool shown = true;
 
-		Material shared;
+		Material assigned;
 
 		public bool enabled
 		{
@@ -106,8 +106,8 @@ namespace UnityEngine
 
 		public Material material
 		{
-			get => shared;
-			set { shared = value; gameObject.Show("material " + value.name); }
+			get => assigned;
+			set { assigned = value; gameObject.Show("material " + value.name); }
 		}
 	}
 
